@@ -1,0 +1,197 @@
+// Stand-in for DevExpress's grid (served by no registry here), built on WPF's DataGrid: a grid
+// with a search panel that filters its rows, columns that hand their cell templates a
+// GridCellData, a table view with the search panel's commands and the selected rows, and a
+// layout of the columns' order and widths.
+using System;
+using System.Collections;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+
+namespace DevExpress.Xpf.Grid
+{
+    public class GridControl : DockPanel
+    {
+        public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register(
+            nameof(ItemsSource), typeof(IEnumerable), typeof(GridControl),
+            new PropertyMetadata((d, e) => ((GridControl)d).FGrid.ItemsSource = (IEnumerable)e.NewValue));
+
+        private readonly TextBox FSearchPanel = new TextBox { Visibility = Visibility.Collapsed };
+        private readonly DataGrid FGrid = new DataGrid { AutoGenerateColumns = false, CanUserAddRows = false, IsReadOnly = true };
+        private readonly DataGridLengthConverter FLengthConverter = new DataGridLengthConverter();
+        private TableView FView;
+
+        public GridControl()
+        {
+            SetDock(FSearchPanel, Dock.Top);
+            Children.Add(FSearchPanel);
+            Children.Add(FGrid);
+            FSearchPanel.TextChanged += (s, e) => FGrid.Items.Filter = FSearchPanel.Text == "" ? null : (Predicate<object>)IsSearchMatch;
+        }
+
+        public IEnumerable ItemsSource
+        {
+            get => (IEnumerable)GetValue(ItemsSourceProperty);
+            set => SetValue(ItemsSourceProperty, value);
+        }
+
+        public ObservableCollection<DataGridColumn> Columns => FGrid.Columns;
+
+        public TableView View
+        {
+            get => FView;
+            set
+            {
+                FView = value;
+                FView.FGrid = this;
+            }
+        }
+
+        internal IList SelectedItems => FGrid.SelectedItems;
+
+        internal bool SearchPanelShown => FSearchPanel.Visibility == Visibility.Visible;
+
+        /// <summary>
+        /// Hiding the search panel clears its text, so that all rows show again.
+        /// </summary>
+        internal void ShowSearchPanel(bool aShow)
+        {
+            FSearchPanel.Visibility = aShow ? Visibility.Visible : Visibility.Collapsed;
+            if (!aShow)
+                FSearchPanel.Text = "";
+        }
+
+        private bool IsSearchMatch(object aRow)
+        {
+            return Columns.OfType<GridColumn>().Any(c =>
+                Convert.ToString(c.GetCellValue(aRow)).IndexOf(FSearchPanel.Text, StringComparison.OrdinalIgnoreCase) >= 0);
+        }
+
+        /// <summary>
+        /// Writes the columns in their display order, one "FieldName=Width" line each.
+        /// </summary>
+        public void SaveLayoutToStream(Stream aStream)
+        {
+            using (var writer = new StreamWriter(aStream))
+            {
+                foreach (GridColumn column in Columns.OfType<GridColumn>().OrderBy(c => c.DisplayIndex))
+                    writer.WriteLine(column.FieldName + "=" + FLengthConverter.ConvertToInvariantString(column.Width));
+            }
+        }
+
+        public void RestoreLayoutFromStream(Stream aStream)
+        {
+            using (var reader = new StreamReader(aStream))
+            {
+                int index = 0;
+                string line;
+                while ((line = reader.ReadLine()) != null)
+                {
+                    string[] parts = line.Split('=');
+                    GridColumn column = Columns.OfType<GridColumn>().FirstOrDefault(c => c.FieldName == parts[0]);
+                    if (column == null)
+                        continue;
+                    column.DisplayIndex = index++;
+                    column.Width = (DataGridLength)FLengthConverter.ConvertFromInvariantString(parts[1]);
+                }
+            }
+        }
+    }
+
+    public class TableView : DependencyObject
+    {
+        internal GridControl FGrid;
+
+        public TableView()
+        {
+            Commands = new TableViewCommands(this);
+        }
+
+        public TableViewCommands Commands { get; }
+
+        public bool ActualShowSearchPanel => FGrid.SearchPanelShown;
+
+        public IList SelectedRows => FGrid.SelectedItems;
+    }
+
+    public class TableViewCommands
+    {
+        public TableViewCommands(TableView aView)
+        {
+            ShowSearchPanel = new ViewCommand(() => aView.FGrid.ShowSearchPanel(true));
+            HideSearchPanel = new ViewCommand(() => aView.FGrid.ShowSearchPanel(false));
+        }
+
+        public ICommand ShowSearchPanel { get; }
+
+        public ICommand HideSearchPanel { get; }
+
+        private class ViewCommand : ICommand
+        {
+            private readonly Action FAction;
+
+            public ViewCommand(Action aAction)
+            {
+                FAction = aAction;
+            }
+
+            public event EventHandler CanExecuteChanged { add { } remove { } }
+
+            public bool CanExecute(object aParameter) => true;
+
+            public void Execute(object aParameter) => FAction();
+        }
+    }
+
+    /// <summary>
+    /// A column of the row's FieldName; its cell template, or the one its selector picks, gets a
+    /// GridCellData. A column with neither shows the value itself.
+    /// </summary>
+    public class GridColumn : DataGridTemplateColumn
+    {
+        public string FieldName { get; set; }
+
+        internal object GetCellValue(object aRow)
+        {
+            return TypeDescriptor.GetProperties(aRow)[FieldName]?.GetValue(aRow);
+        }
+
+        protected override FrameworkElement GenerateElement(DataGridCell aCell, object aDataItem)
+        {
+            var cellData = new GridCellData(GetCellValue(aDataItem), new RowData(aDataItem));
+            return new ContentPresenter
+            {
+                Content = CellTemplate == null && CellTemplateSelector == null ? cellData.Value : cellData,
+                ContentTemplate = CellTemplate,
+                ContentTemplateSelector = CellTemplateSelector
+            };
+        }
+    }
+
+    public class GridCellData
+    {
+        public GridCellData(object aValue, RowData aRowData)
+        {
+            Value = aValue;
+            RowData = aRowData;
+        }
+
+        public object Value { get; }
+
+        public RowData RowData { get; }
+    }
+
+    public class RowData
+    {
+        public RowData(object aRow)
+        {
+            Row = aRow;
+        }
+
+        public object Row { get; }
+    }
+}
