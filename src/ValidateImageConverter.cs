@@ -15,7 +15,7 @@ namespace Torritix.Tuning.SQLSvr.Presentation.ManagePlanGuide.Views
         public ValidateImageConverter()
         {
             commonImages = new ResourceDictionary();
-            commonImages.Source = new Uri("pack://application:,,,/Quest.Tuning.Common.Presentation;component/Resources/ImageResources.xaml");
+            commonImages.Source = new Uri("pack://application:,,,/Torritix.Tuning.Common.Presentation;component/Resources/ImageResources.xaml");
         }
 
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
@@ -144,7 +144,7 @@ namespace Torritix.Tuning.SQLSvr.Presentation.ManagePlanGuide.Views
         public MessageImageConverter()
         {
             commonImages = new ResourceDictionary();
-            commonImages.Source = new Uri("pack://application:,,,/Quest.Tuning.Common.Presentation;component/Resources/ImageResources.xaml");
+            commonImages.Source = new Uri("pack://application:,,,/Torritix.Tuning.Common.Presentation;component/Resources/ImageResources.xaml");
         }
 
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
