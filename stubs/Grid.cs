@@ -11,6 +11,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using DevExpress.Xpf.Docking;
 
 namespace DevExpress.Xpf.Grid
 {
@@ -76,28 +77,20 @@ namespace DevExpress.Xpf.Grid
         /// </summary>
         public void SaveLayoutToStream(Stream aStream)
         {
-            using (var writer = new StreamWriter(aStream))
-            {
-                foreach (GridColumn column in Columns.OfType<GridColumn>().OrderBy(c => c.DisplayIndex))
-                    writer.WriteLine(column.FieldName + "=" + FLengthConverter.ConvertToInvariantString(column.Width));
-            }
+            LayoutLines.Write(aStream, Columns.OfType<GridColumn>().OrderBy(c => c.DisplayIndex)
+                .Select(c => c.FieldName + "=" + FLengthConverter.ConvertToInvariantString(c.Width)));
         }
 
         public void RestoreLayoutFromStream(Stream aStream)
         {
-            using (var reader = new StreamReader(aStream))
+            int index = 0;
+            foreach (string[] parts in LayoutLines.Read(aStream))
             {
-                int index = 0;
-                string line;
-                while ((line = reader.ReadLine()) != null)
-                {
-                    string[] parts = line.Split('=');
-                    GridColumn column = Columns.OfType<GridColumn>().FirstOrDefault(c => c.FieldName == parts[0]);
-                    if (column == null)
-                        continue;
-                    column.DisplayIndex = index++;
-                    column.Width = (DataGridLength)FLengthConverter.ConvertFromInvariantString(parts[1]);
-                }
+                GridColumn column = Columns.OfType<GridColumn>().FirstOrDefault(c => c.FieldName == parts[0]);
+                if (column == null)
+                    continue;
+                column.DisplayIndex = index++;
+                column.Width = (DataGridLength)FLengthConverter.ConvertFromInvariantString(parts[1]);
             }
         }
     }
