@@ -10,6 +10,7 @@ using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Input;
 using DevExpress.Xpf.Docking;
 
@@ -153,27 +154,36 @@ namespace DevExpress.Xpf.Grid
             return TypeDescriptor.GetProperties(aRow)[FieldName]?.GetValue(aRow);
         }
 
+        /// <summary>
+        /// The cell follows the row's field through a binding, so that a change to the row shows.
+        /// </summary>
         protected override FrameworkElement GenerateElement(DataGridCell aCell, object aDataItem)
         {
-            var cellData = new GridCellData(GetCellValue(aDataItem), new RowData(aDataItem));
-            return new ContentPresenter
+            var binding = new Binding(FieldName) { Source = aDataItem, Mode = BindingMode.OneWay };
+            var presenter = new ContentPresenter { ContentTemplate = CellTemplate, ContentTemplateSelector = CellTemplateSelector };
+            if (CellTemplate == null && CellTemplateSelector == null)
+                presenter.SetBinding(ContentPresenter.ContentProperty, binding);
+            else
             {
-                Content = CellTemplate == null && CellTemplateSelector == null ? cellData.Value : cellData,
-                ContentTemplate = CellTemplate,
-                ContentTemplateSelector = CellTemplateSelector
-            };
+                var cellData = new GridCellData(new RowData(aDataItem));
+                BindingOperations.SetBinding(cellData, GridCellData.ValueProperty, binding);
+                presenter.Content = cellData;
+            }
+            return presenter;
         }
     }
 
-    public class GridCellData
+    public class GridCellData : DependencyObject
     {
-        public GridCellData(object aValue, RowData aRowData)
+        public static readonly DependencyProperty ValueProperty = DependencyProperty.Register(
+            nameof(Value), typeof(object), typeof(GridCellData));
+
+        public GridCellData(RowData aRowData)
         {
-            Value = aValue;
             RowData = aRowData;
         }
 
-        public object Value { get; }
+        public object Value => GetValue(ValueProperty);
 
         public RowData RowData { get; }
     }
