@@ -20,7 +20,7 @@ namespace DevExpress.Xpf.Grid
     {
         public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register(
             nameof(ItemsSource), typeof(IEnumerable), typeof(GridControl),
-            new PropertyMetadata((d, e) => ((GridControl)d).FGrid.ItemsSource = (IEnumerable)e.NewValue));
+            new PropertyMetadata((d, e) => ((GridControl)d).ApplySearch()));
 
         private readonly TextBox FSearchPanel = new TextBox { Visibility = Visibility.Collapsed };
         private readonly DataGrid FGrid = new DataGrid { AutoGenerateColumns = false, CanUserAddRows = false, IsReadOnly = true };
@@ -32,7 +32,7 @@ namespace DevExpress.Xpf.Grid
             SetDock(FSearchPanel, Dock.Top);
             Children.Add(FSearchPanel);
             Children.Add(FGrid);
-            FSearchPanel.TextChanged += (s, e) => FGrid.Items.Filter = FSearchPanel.Text == "" ? null : (Predicate<object>)IsSearchMatch;
+            FSearchPanel.TextChanged += (s, e) => ApplySearch();
         }
 
         public IEnumerable ItemsSource
@@ -65,6 +65,15 @@ namespace DevExpress.Xpf.Grid
             FSearchPanel.Visibility = aShow ? Visibility.Visible : Visibility.Collapsed;
             if (!aShow)
                 FSearchPanel.Text = "";
+        }
+
+        /// <summary>
+        /// Shows the rows of ItemsSource that match the search text, also after ItemsSource changes.
+        /// </summary>
+        private void ApplySearch()
+        {
+            FGrid.ItemsSource = ItemsSource;
+            FGrid.Items.Filter = FSearchPanel.Text == "" ? null : (Predicate<object>)IsSearchMatch;
         }
 
         private bool IsSearchMatch(object aRow)
