@@ -116,7 +116,7 @@ namespace Torritix.Tuning.SQLSvr.Presentation.ManagePlanGuide.Views
         /// The grid's checkbox reuses the toolbar's enable and disable commands, so any CanExecute
         /// rules apply to it as well.
         /// </summary>
-        private void chkEanble_Click(object sender, RoutedEventArgs e)
+        private void chkEnable_Click(object sender, RoutedEventArgs e)
         {
             CheckBox mychk = sender as CheckBox;
 
