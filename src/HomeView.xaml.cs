@@ -1,7 +1,9 @@
+using System.Collections.ObjectModel;
 using System.ComponentModel.Composition;
 using System.Windows.Controls;
 using System.Windows;
 
+using Torritix.Tuning.Common.Applications.DataModels;
 using Torritix.Tuning.Common.Presentation;
 using Torritix.Tuning.Common.Presentation.CommonControls;
 using Torritix.Tuning.SQLSvr.Applications.ManagePlanGuide.Views;
@@ -87,9 +89,9 @@ namespace Torritix.Tuning.SQLSvr.Presentation.ManagePlanGuide.Views
         {
             // Defaults come from rcLayout's resources, used when the user has no saved layout
             // under that key.
-            bool bln1 = Torritix.Tuning.Common.Presentation.LayoutHelper.LoadLayout(this.dockMain, rcLayout.ResourceManager, C_Layout_Docking);
-            bool bln2 = Torritix.Tuning.Common.Presentation.LayoutHelper.LoadLayout(this.gridMain, rcLayout.ResourceManager, C_Layout_Grid);
-            bool bln3 = Torritix.Tuning.Common.Presentation.LayoutHelper.LoadLayout(this.barManager, rcLayout.ResourceManager, C_Layout_BarManager);
+            bool bln1 = LayoutHelper.LoadLayout(this.dockMain, rcLayout.ResourceManager, C_Layout_Docking);
+            bool bln2 = LayoutHelper.LoadLayout(this.gridMain, rcLayout.ResourceManager, C_Layout_Grid);
+            bool bln3 = LayoutHelper.LoadLayout(this.barManager, rcLayout.ResourceManager, C_Layout_BarManager);
             if (bln1 && bln2)
                 return bln3;
             return false;
@@ -122,7 +124,7 @@ namespace Torritix.Tuning.SQLSvr.Presentation.ManagePlanGuide.Views
 
             if (mychk != null)
             {
-                System.Collections.ObjectModel.ObservableCollection<Torritix.Tuning.Common.Applications.DataModels.BaseUIDataModel> mycoll = this.mainBar.BarItemLinks;
+                ObservableCollection<BaseUIDataModel> mycoll = this.mainBar.BarItemLinks;
 
                 // IsChecked is a nullable bool; an indeterminate (null) state matches neither
                 // branch and does nothing.
@@ -133,7 +135,7 @@ namespace Torritix.Tuning.SQLSvr.Presentation.ManagePlanGuide.Views
                     if (mycoll != null && this.pgView.SelectedRows.Count > 0)
                     {
                         //find btn enable
-                        Torritix.Tuning.Common.Applications.DataModels.BaseUIDataModel btnEnable = null;
+                        BaseUIDataModel btnEnable = null;
                         foreach (var item in mycoll)
                         {
                             // The lookup goes by name, so the toolbar item must stay named
@@ -159,7 +161,7 @@ namespace Torritix.Tuning.SQLSvr.Presentation.ManagePlanGuide.Views
                         if (mycoll != null && this.pgView.SelectedRows.Count > 0)
                         {
                             //find btn disable
-                            Torritix.Tuning.Common.Applications.DataModels.BaseUIDataModel btnDisable = null;
+                            BaseUIDataModel btnDisable = null;
                             foreach (var item in mycoll)
                             {
                                 // The toolbar item must stay named "btnDisable"; otherwise

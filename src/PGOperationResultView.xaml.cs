@@ -94,7 +94,7 @@ namespace Torritix.Tuning.SQLSvr.Presentation.ManagePlanGuide.Views
 
             // A system brush rather than a fixed colour keeps normal rows readable under
             // high-contrast themes.
-            return System.Windows.SystemColors.ControlTextBrush;
+            return SystemColors.ControlTextBrush;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

@@ -66,7 +66,7 @@ namespace Torritix.Tuning.SQLSvr.Presentation.ManagePlanGuide.Views
             if (value == null) return false;
 
             TPGBoolStatus currentBoolStatus;
-            System.Enum.TryParse<TPGBoolStatus>(value.ToString(), out currentBoolStatus);
+            Enum.TryParse<TPGBoolStatus>(value.ToString(), out currentBoolStatus);
 
             switch (currentBoolStatus)
             {
