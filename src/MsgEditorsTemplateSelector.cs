@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 
 namespace Torritix.Tuning.SQLSvr.Presentation.ManagePlanGuide.Views

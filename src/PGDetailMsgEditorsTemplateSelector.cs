@@ -1,5 +1,4 @@
 using System.Windows;
-using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using Torritix.Tuning.SQLSvr.Applications.ManagePlanGuide.DataModels;
 

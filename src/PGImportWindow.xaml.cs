@@ -1,5 +1,3 @@
-using System.Windows;
-using System.Windows.Controls;
 using System.ComponentModel.Composition;
 
 using Torritix.Tuning.Common.Presentation.FrameworkControls;

@@ -5,7 +5,6 @@ using System.Windows.Data;
 using System.Windows;
 using System.Globalization;
 
-using Torritix.Tuning.Common.Presentation.CommonControls;
 using Torritix.Tuning.SQLSvr.Applications.ManagePlanGuide.Views;
 using Torritix.Tuning.SQLSvr.Domain.ManagePlanGuide;
 

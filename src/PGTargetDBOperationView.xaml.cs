@@ -1,4 +1,3 @@
-using DevExpress.Xpf.Editors;
 using Torritix.Tuning.SQLSvr.Applications.ManagePlanGuide.Views;
 using System.ComponentModel.Composition;
 using System.Waf.Applications;

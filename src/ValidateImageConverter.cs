@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Media.Imaging;
-using System.Windows.Resources;
 using Torritix.Tuning.SQLSvr.Domain.ManagePlanGuide;
 
 namespace Torritix.Tuning.SQLSvr.Presentation.ManagePlanGuide.Views
