@@ -37,8 +37,7 @@ namespace Torritix.Tuning.SQLSvr.Presentation.ManagePlanGuide.Views
             //format status
             if (value is TPlanGuideStatus)
             {
-                TPlanGuideStatus ps = (TPlanGuideStatus)value;
-                switch (ps)
+                switch ((TPlanGuideStatus)value)
                 {
                     // This list must match the one in StatusToColorConverter, or a row could read
                     // "Error" without turning red, or the reverse.
@@ -76,8 +75,7 @@ namespace Torritix.Tuning.SQLSvr.Presentation.ManagePlanGuide.Views
         {
             if (value is TPlanGuideStatus)
             {
-                TPlanGuideStatus ps = (TPlanGuideStatus)value;
-                switch (ps)
+                switch ((TPlanGuideStatus)value)
                 {
                     // Keep in step with the failed cases in StatusConverter.
                     case TPlanGuideStatus.CreateFailed:
